@@ -132,16 +132,16 @@ namespace CustomBattleEditer
                     if (row.IndexOf("<") != -1)
                     {
                         //数量指定を分割し、除く＆値を格納
-                        rowtemp = row.Split("<");
+                        rowtemp = row.Split('<');
                         numTemp = int.Parse(rowtemp[1].Replace(">", ""));
 
                         //角度情報とそれまでのデータを分割
-                        rowtemp = rowtemp[0].Split("角度：");
+                        rowtemp = rowtemp[0].Split(new[] { "角度：" }, StringSplitOptions.None);
                     }
                     else
                     {
                         //角度情報とそれまでのデータを分割
-                        rowtemp = row.Split("角度：");
+                        rowtemp = row.Split(new[] { "角度：" }, StringSplitOptions.None);
                     }
 
                     //ブループリントのパスを取ったのち、すでに登録されているかで分岐
