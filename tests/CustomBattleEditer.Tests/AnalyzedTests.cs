@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -61,6 +62,59 @@ namespace CustomBattleEditer.Tests
             Assert.Equal("チーム：青", lines[7]);
             Assert.Equal("  Wall" + new string(' ', 43) + "100 [mat] ×   2", lines[8]);
             Assert.Equal("総コスト：200" + new string(' ', 40) + "  総計：   2", lines[9]);
+        }
+
+        [Fact]
+        public void RepeatedPathIsOneLineWhoseCountAddsUp()
+        {
+            string gun = Blueprint("gun.blueprint", "{\"Name\":\"砲台\",\"SavedMaterialCost\":10}");
+
+            string text = Analyze("チーム名：赤", gun + " 角度：0 <2>", gun + " 角度：90", gun + " 角度：180 <3>");
+
+            Assert.Single(text.Split(new[] { Environment.NewLine }, StringSplitOptions.None), line => line.Contains("砲台"));
+            Assert.Contains("10 [mat] ×   6", text);
+            Assert.Contains("総コスト：60 ", text);
+            Assert.Contains("総計：   6", text);
+        }
+
+        [Fact]
+        public void ZeroCostShowsDashesAndAddsNothing()
+        {
+            string free = Blueprint("free.blueprint", "{\"Name\":\"Free\"}");
+            string wall = Blueprint("wall.blueprint", "{\"Name\":\"Wall\",\"SavedMaterialCost\":100}");
+
+            string text = Analyze("チーム名：赤", free + " 角度：0 <2>", wall + " 角度：0");
+
+            Assert.Contains("  Free" + new string(' ', 44) + "-- [mat] ×   2", text);
+            Assert.Contains("総コスト：100 ", text);
+        }
+
+        [Fact]
+        public void MaterialPerTeamGivesGapUntilReplaced()
+        {
+            string wall = Blueprint("wall.blueprint", "{\"Name\":\"Wall\",\"SavedMaterialCost\":100}");
+
+            string[] teams = Analyze(
+                "チーム名：赤", wall + " 角度：0",
+                "チーム名：青", wall + " 角度：0", "チーム当たりのマテリアル：500",
+                "チーム名：緑", wall + " 角度：0", "チーム当たりのマテリアル：150").Split(new[] { "チーム：" }, StringSplitOptions.None);
+
+            Assert.DoesNotContain("差：", teams[1]);
+            Assert.Contains("差：400", teams[2]);
+            Assert.Contains("差：50", teams[3]);
+        }
+
+        [Fact]
+        public void DataBoxFollowsWindowSize()
+        {
+            using (Main main = new Main())
+            using (Analyzed analyzed = new Analyzed(main))
+            {
+                analyzed.Show();
+                analyzed.Size = new Size(600, 400);
+
+                Assert.Equal(new Rectangle(0, 0, 600 - 18, 400 - 46), analyzed.Controls["Data"].Bounds);
+            }
         }
     }
 }
