@@ -127,13 +127,16 @@ namespace CustomBattleEditer
                     int numTemp = 1;
                     string[] rowtemp;                           //テキスト分割結果格納用
                     // A trailing "<n>" sets the count, so "... 角度：90 <3>" counts as 3. Without it
-                    // the count is 1. int.Parse throws if the text between the brackets is not an
-                    // integer.
+                    // the count is 1. If the text between the brackets is not an integer, an error
+                    // is shown and the row counts as 0.
                     if (row.IndexOf("<") != -1)
                     {
                         //数量指定を分割し、除く＆値を格納
                         rowtemp = row.Split('<');
-                        numTemp = int.Parse(rowtemp[1].Replace(">", ""));
+                        if (!int.TryParse(rowtemp[1].Replace(">", ""), out numTemp))
+                        {
+                            MessageBox.Show("ブループリントの個数には整数を指定してください。", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        }
 
                         //角度情報とそれまでのデータを分割
                         rowtemp = rowtemp[0].Split(new[] { "角度：" }, StringSplitOptions.None);

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,12 +29,24 @@ namespace CustomBattleEditer.Tests
             return path;
         }
 
-        //メインフォームに行を入れ、分析ウィンドウを表示してその結果を返す
+        //分析中にエラーボックスが出たか
+        static bool errorShown;
+
+        //メインフォームに行を入れ、分析ウィンドウを表示してその結果を返す（エラーボックスは閉じる）
         static string Analyze(params string[] rows)
         {
+            errorShown = false;
             using (Main main = new Main())
             using (Analyzed analyzed = new Analyzed(main))
+            using (Timer closer = new Timer { Interval = 100 })
             {
+                closer.Tick += (sender, e) =>
+                {
+                    Form error = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == "Error");
+                    errorShown |= error != null;
+                    error?.Close();
+                };
+                closer.Start();
                 main.Controls["TeamText"].Text = string.Join(Environment.NewLine, rows);
                 analyzed.Show();
                 return analyzed.Controls["Data"].Text;
@@ -69,12 +82,13 @@ namespace CustomBattleEditer.Tests
         {
             string gun = Blueprint("gun.blueprint", "{\"Name\":\"砲台\",\"SavedMaterialCost\":10}");
 
-            string text = Analyze("チーム名：赤", gun + " 角度：0 <2>", gun + " 角度：90", gun + " 角度：180 <3>");
+            string text = Analyze("チーム名：赤", gun + " 角度：0 <2>", gun + " 角度：90", gun + " 角度：180 <3>", gun + " 角度：270 <x>");
 
             Assert.Single(text.Split(new[] { Environment.NewLine }, StringSplitOptions.None), line => line.Contains("砲台"));
             Assert.Contains("10 [mat] ×   6", text);
             Assert.Contains("総コスト：60 ", text);
             Assert.Contains("総計：   6", text);
+            Assert.True(errorShown);
         }
 
         [Fact]
