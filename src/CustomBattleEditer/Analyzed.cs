@@ -44,7 +44,7 @@ namespace CustomBattleEditer
             // -1 means no budget is set. It is not reset when a new team header is read, so a
             // budget carries over to later teams until another budget row replaces it.
             float mattemp = -1;                         //材料残量格納用
-            List<string> templist = new List<string>();        //チーム内ブループリント格納用
+            List<string> bplist = new List<string>();   //チーム内ブループリント格納用
             List<int> numlist = new List<int>();        //ブループリントの個数格納用
             List<float> costlist = new List<float>();   //ブループリントのコスト格納用
 
@@ -67,17 +67,17 @@ namespace CustomBattleEditer
                 if (row.IndexOf("チーム名：") != -1)
                 {
                     //チームに一個以上ブループリントがいるならデータを返す
-                    if (templist.Count() != 0)
+                    if (bplist.Count() != 0)
                     {
                         //結果格納用
                         costSum = 0;
                         numSum = 0;
 
                         //分析結果を結合
-                        for (int i = 0; i < templist.Count(); i++)
+                        for (int i = 0; i < bplist.Count(); i++)
                         {
                             //ブループリント名
-                            string name = mainInstance.BPGetName(templist[i]);
+                            string name = mainInstance.BPGetName(bplist[i]);
 
                             //ブループリントコスト
                             if (costlist[i] != 0)
@@ -117,7 +117,7 @@ namespace CustomBattleEditer
                     textTemp = textTemp + Environment.NewLine + row.Replace("チーム名：", "チーム：") + Environment.NewLine;
 
                     //データ格納用変数を初期化
-                    templist.Clear();
+                    bplist.Clear();
                     numlist.Clear();
                     costlist.Clear();
                 }
@@ -151,16 +151,16 @@ namespace CustomBattleEditer
                     string bptemp = rowtemp[0].Trim();
                     // Repeated blueprint paths share one entry and their counts add up. The cost
                     // is read only once, on first sight.
-                    if (!templist.Contains(bptemp))
+                    if (!bplist.Contains(bptemp))
                     {
-                        templist.Add(bptemp); //リストにブループリント情報を格納
+                        bplist.Add(bptemp); //リストにブループリント情報を格納
                         numlist.Add(numTemp); //ブループリントの数をリストに格納
                         costlist.Add(mainInstance.blueprintCostReader(bptemp)); //上のBPのコスト計算、格納
 
                     }
                     else
                     {
-                        numlist[templist.IndexOf(bptemp)] = numlist[templist.IndexOf(bptemp)] + numTemp;  //すでに登録されているブループリントならばブループリントの数を結合
+                        numlist[bplist.IndexOf(bptemp)] = numlist[bplist.IndexOf(bptemp)] + numTemp;  //すでに登録されているブループリントならばブループリントの数を結合
                     }
                 }
                 else if (row.IndexOf("チーム当たりのマテリアル：") != -1)
@@ -178,7 +178,7 @@ namespace CustomBattleEditer
             //前述のアルゴリズムだとラストにデータを入れられない（breakしようとしてデータ処理が間に合わずに「なんかでたんー」になるよー）のでもう一回
             {
                 //チームに一個以上ブループリントがいるならデータを返す
-                if (templist.Count() != 0)
+                if (bplist.Count() != 0)
                 {
                     //結果格納用
                     float costSum = 0;
@@ -188,10 +188,10 @@ namespace CustomBattleEditer
                     string costTemp;
 
                     //分析結果を結合
-                    for (int i = 0; i < templist.Count(); i++)
+                    for (int i = 0; i < bplist.Count(); i++)
                     {
                         //ブループリント名
-                        string name = mainInstance.BPGetName(templist[i]);
+                        string name = mainInstance.BPGetName(bplist[i]);
 
                         //ブループリントコスト
                         if (costlist[i] != 0)
